@@ -1,0 +1,7 @@
+namespace SolreTec.Common.Device
+{
+	public interface IPlayerDeviceSubscriber
+	{
+		void PlayerDeviceUpdate(APlayerDevice device);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace SolreTec.Common.GameComponents.GameEvent.Popup
+{
+	public class PlayerPopupController : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace org.ElvoMex.Tools.Interfaces
+{
+	public interface IPoolableItem<T>
+	{
+	}
+}

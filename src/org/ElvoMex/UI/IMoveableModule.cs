@@ -1,0 +1,6 @@
+namespace org.ElvoMex.UI
+{
+	public interface IMoveableModule
+	{
+	}
+}
