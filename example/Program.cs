@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Google.Protobuf;
 using org.ElvoMex.Core;
 using RocketGame.Game;
@@ -138,7 +137,7 @@ namespace RocketGame.Example
 
 			foreach (var (label, text) in Watched)
 			{
-				string shown = text.gameObject.activeInHierarchy ? Regex.Replace(text.text, "<[^>]*>", "") : "(hidden)";
+				string shown = Scene.Shown(text) ?? "(hidden)";
 				if (Shown.TryGetValue(text, out string before) ? before != shown : shown != "")
 					Console.WriteLine($"  {label}: {shown}");
 				Shown[text] = shown;

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using org.ElvoMex.Tools;
 using org.ElvoMex.Tools.Anims.AnimCore;
 using RocketGame.PilotCommon.UI;
@@ -63,6 +64,11 @@ namespace RocketGame.Example
 				Host.SetField(component, field, value);
 			return component;
 		}
+
+		/// <summary>
+		/// What a text shows on screen: null while hidden, else its text without rich-text tags
+		/// </summary>
+		public static string Shown(TMP_Text text) => text.gameObject.activeInHierarchy ? Regex.Replace(text.text, "<[^>]*>", "") : null;
 
 		private static AxAnim Anim(GameObject parent) => Child("Anim", parent).AddComponent<AxAnim>();
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using org.ElvoMex.Core;
+using RocketGame.Example;
 using Xunit;
 using ZalmeNo.Internal.Proto.Stellar;
 
@@ -38,19 +38,19 @@ namespace RocketGame.Tests
 			Frames(0.5f);
 			long halfway = Model.GetLong("MainKfView");
 			Assert.InRange(halfway, 101, 299);
-			Assert.Equal($"x{halfway / 100}.{halfway % 100:D2}", Shown(Scene.Kf));
+			Assert.Equal($"x{halfway / 100}.{halfway % 100:D2}", Scene.Shown(Scene.Kf));
 
 			Frames(1f);
 			Assert.Equal(300, Model.GetLong("MainKfView"));
-			Assert.Equal("x3.00", Shown(Scene.Kf));
+			Assert.Equal("x3.00", Scene.Shown(Scene.Kf));
 
 			SetState(PEventGameState.Lose, 412);
 			Frames(0.1f);
-			Assert.Equal("x4.12", Shown(Scene.Kf));
+			Assert.Equal("x4.12", Scene.Shown(Scene.Kf));
 			Assert.Equal(412, Model.GetLong("MainKfView"));
 
 			SetState(PEventGameState.Bet);
-			Assert.Null(Shown(Scene.Kf));
+			Assert.Null(Scene.Shown(Scene.Kf));
 			Assert.Equal(100, Model.GetLong("MainKfView"));
 		}
 
@@ -102,7 +102,7 @@ namespace RocketGame.Tests
 			Assert.InRange(Model.GetLong("MainKfView"), 351, 1999);
 			Frames(1.5f);
 			Assert.Equal(2000, Model.GetLong("MainKfView"));
-			Assert.Equal("x20.00", Shown(Scene.Kf));
+			Assert.Equal("x20.00", Scene.Shown(Scene.Kf));
 		}
 	}
 }

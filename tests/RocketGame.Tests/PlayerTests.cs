@@ -96,7 +96,7 @@ namespace RocketGame.Tests
 			SetState(PEventGameState.Play, 250);
 			Frames(0.3f);
 
-			Assert.Equal("GRAB 2.50", Shown(Scene.Seats[1].Grab));
+			Assert.Equal("GRAB 2.50", Scene.Shown(Scene.Seats[1].Grab));
 			Assert.Equal("", Scene.Seats[0].Grab.text);
 		}
 

@@ -1,9 +1,7 @@
 using System;
-using System.Text.RegularExpressions;
 using org.ElvoMex.Core;
 using RocketGame.Game;
 using RocketGame.Example;
-using TMPro;
 using UnityEngine;
 using Xunit;
 using ZalmeNo.Internal.Proto.Stellar;
@@ -52,11 +50,6 @@ namespace RocketGame.Tests
 			for (float t = 0; t < seconds - 0.05f; t += 0.1f)
 				Host.Step(0.1f);
 		}
-
-		/// <summary>
-		/// What the text shows: nothing while hidden, else its text without rich-text tags
-		/// </summary>
-		protected static string Shown(TMP_Text text) => text.gameObject.activeInHierarchy ? Regex.Replace(text.text, "<[^>]*>", "") : null;
 
 		protected static void SetState(PEventGameState gameState, long value = 100, long timeLeft = 0, bool turbo = false)
 		{
