@@ -29,9 +29,9 @@ namespace RocketGame.Example
 			Watched.Add(("multiplier", scene.Kf));
 			Watched.Add(("level", scene.KfLabel));
 			Watched.Add(("phase", scene.Phase));
-			foreach (Scene.Seat seat in scene.Seats)
+			for (int i = 0; i < scene.Seats.Length; i++)
 			{
-				int i = Array.IndexOf(scene.Seats, seat);
+				Scene.Seat seat = scene.Seats[i];
 				Watched.Add(($"seat {i} balance", seat.Balance));
 				Watched.Add(($"seat {i} bet", seat.Bet));
 				Watched.Add(($"seat {i} grab", seat.Grab));
@@ -43,7 +43,6 @@ namespace RocketGame.Example
 			Step("scene started", 0f);
 
 			PlayRound();
-			Step("the win sequence ends", 5f);
 			PrintProtocol();
 		}
 
