@@ -50,6 +50,22 @@ namespace RocketGame.Tests
 		}
 
 		[Fact]
+		public void OverlappingBalanceUpAnimationsEndOnTheExactBalanceAndTheTextsOwnSizeAndColour()
+		{
+			Scene.Seat seat = Scene.Seats[0];
+			float size = seat.Balance.fontSize;
+			Model.Set("P0Balance", 123456789L);
+			Model.EventManager.Invoke("OnP0BalanceUpAnim");
+			Frames(0.2f);
+			Model.EventManager.Invoke("OnP0BalanceUpAnim");
+			Frames(1f);
+
+			Assert.Equal("1234567.89 EUR", seat.Balance.text);
+			Assert.Equal(size, seat.Balance.fontSize);
+			Assert.Equal(Color.white, seat.Balance.color);
+		}
+
+		[Fact]
 		public void AWinWhosePilotBetIsNotWonFallsBackToReady()
 		{
 			Model.Set("P0PilotBet", new PPilotBet { Bet = 200 });

@@ -21,6 +21,9 @@ namespace RocketGame.Tools
 		private CPath _counter;
 		private CPath _color;
 		private CPath _scale;
+		// what the running colour and scale animations return to, and a new one starts from
+		private Color _colorBack;
+		private float _fontSize;
 
 		public RocketTextAnimCounterMP()
 		{
@@ -41,20 +44,25 @@ namespace RocketGame.Tools
 		public void SetTextAnim(float time, long value, string currency)
 		{
 			_currency = currency;
-			_counter = EasingPath.EasingLinear(CPath.Create(), time, _value, value, v => ShowValue((long)v));
+			long from = _value;
+			_counter = EasingPath.EasingLinear(CPath.Create(), time, 0f, 1f, t => ShowValue(from + (long)((value - from) * (double)t)));
 		}
 
 		public void ColorAnim(float time)
 		{
-			Color from = _text.color;
-			_color = EasingPath.EasingLinear(CPath.Create(), time, 0f, 1f, t => _text.color = Color.Lerp(from, _flashColor, 1f - Math.Abs(2f * t - 1f)));
+			if (_color == null)
+				_colorBack = _text.color;
+			_color = EasingPath.EasingLinear(CPath.Create(), time, 0f, 1f, t => _text.color = Color.Lerp(_colorBack, _flashColor, 1f - Math.Abs(2f * t - 1f)))
+				.Action(() => _color = null);
 		}
 
 		public void ScaleAnim(float timeUp, float timeHold, float timeDown, float scale)
 		{
-			float size = _text.fontSize;
+			if (_scale == null)
+				_fontSize = _text.fontSize;
+			float size = _fontSize;
 			_scale = EasingPath.EasingLinear(CPath.Create(), timeUp, size, size * scale, s => _text.fontSize = s).Wait(timeHold);
-			EasingPath.EasingLinear(_scale, timeDown, size * scale, size, s => _text.fontSize = s);
+			EasingPath.EasingLinear(_scale, timeDown, size * scale, size, s => _text.fontSize = s).Action(() => _scale = null);
 		}
 
 		private void ShowValue(long value)
