@@ -76,7 +76,7 @@ namespace RocketGame.Tests
 		}
 
 		[Fact]
-		public void JackpotShowKeepsTheNewestStateAndRestoresIt()
+		public void JackpotShowKeepsTheNewestStateAndRestoresItAndLetsTheBalanceThrough()
 		{
 			Model.Set("P0Status", EPilotPlayerStateType.Play);
 			Model.Set("P0JackpotShow", true);
@@ -85,8 +85,12 @@ namespace RocketGame.Tests
 			Model.Set("P0Status", EPilotPlayerStateType.Ready);
 			Assert.Equal(EPilotPlayerStateType.Jp, State);
 
+			Model.EventManager.Invoke("OnP0BalanceUpAnim");
+			Model.Set("P0Balance", 12000L);
 			Model.Set("P0JackpotShow", false);
 			Assert.Equal(EPilotPlayerStateType.Ready, State);
+			Frames(1f);
+			Assert.Equal("120.00 EUR", Scene.Seats[0].Balance.text);
 		}
 
 		[Fact]

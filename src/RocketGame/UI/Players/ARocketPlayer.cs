@@ -176,8 +176,6 @@ namespace RocketGame.UI.Players
         
         protected void OnBalanceUpAnim()
 		{
-			SetLocalBalanceBlock(true);
-
 			float timeTextAnim = .5f;
 
 			// Not update when Win animation
@@ -188,6 +186,8 @@ namespace RocketGame.UI.Players
 				case EPilotPlayerStateType.Jp:
 					return;
 			}
+
+			SetLocalBalanceBlock(true);
 
 			Path = CPath.Create()
 				.Action(() =>
