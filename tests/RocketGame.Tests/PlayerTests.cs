@@ -47,6 +47,11 @@ namespace RocketGame.Tests
 			Assert.Equal("105.00 EUR", seat.Balance.text);
 			Model.Set("P0Balance", 10400L);
 			Assert.Equal("104.00 EUR", seat.Balance.text);
+
+			Model.Set("P0Currency", "USD");
+			Model.EventManager.Invoke("OnFormatRefresh");
+			Assert.Equal("2.00 USD", seat.Bet.text);
+			Assert.Equal("104.00 USD", seat.Balance.text);
 		}
 
 		[Fact]

@@ -320,7 +320,7 @@ namespace RocketGame.UI.Players
 		private void OnFormatRefresh()
 		{
 			OnBalanceChanged();
-			Model.Refresh(CommonUtils.Field(Index, "BetIndex"));
+			Model.Refresh(CommonUtils.Field(Index, "Bet"));
 		}
 
 		private void OnErrorChanged(string text)
