@@ -33,6 +33,11 @@ namespace RocketGame.Tests
 		[Fact]
 		public void MultiplierEasesToEachTickPublishesItHidesAtBetAndShowsTheCrashValue()
 		{
+			// over the TickTime of 200 ms that was set before the scene started
+			SetState(PEventGameState.Play, 150);
+			Frames(0.2f);
+			Assert.InRange(Model.GetLong("MainKfView"), 110, 140);
+
 			Model.Set("TickTime", 1000L);
 			SetState(PEventGameState.Play, 300);
 			Frames(0.5f);

@@ -57,6 +57,7 @@ namespace RocketGame.UI.State
 		{
 			SetTextKf();
 			_currentTargetValue = 0;
+			OnTickTimeChanged();
 
 			AutoBind("OnTickTimeChanged", OnTickTimeChanged);
 			AutoBind("OnHyperSpeedStateChanged", OnHyperSpeedStateChanged);
