@@ -144,7 +144,7 @@ namespace RocketGame.UI.Players
 		        (long)bet.Win,
 		        Currency);
 
-	        float fullAnimTime = RocketCfg.GetTimeCounterFromValue((float)bet.Win);
+	        float fullAnimTime = RocketCfg.GetTimeCounterFromValue(bet.Win);
 	        
 	        // Finish win info animation func
 	        Path = CPath.Create()

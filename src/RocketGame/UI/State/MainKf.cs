@@ -163,9 +163,7 @@ namespace RocketGame.UI.State
 			{
 				_currentTargetValue = targetValue;
 
-				long prevValue = CurrentValue;
-
-				Path = EasingPath.EasingLinear(CPath.Create(), _tickTime, prevValue, targetValue, f =>
+				Path = EasingPath.EasingLinear(CPath.Create(), _tickTime, CurrentValue, targetValue, f =>
 				{
 					CurrentValue = Math.Max((long)f, 100);
 					SetTextKf(Text.Get("app.values.format.kf", new TextFormatValue(CurrentValue)));
@@ -202,7 +200,7 @@ namespace RocketGame.UI.State
 
 				ulong targetTime = CalcTimeFromKf((long)state.Value) - CalcTimeFromKf(CurrentValue);
 
-				_turboRate = (float)targetTime / passDurationTime;
+				_turboRate = targetTime / passDurationTime;
 
 				_turboStartTime = Time.time - (CalcTimeFromKf(CurrentValue) / 1000f);
 				_turboCurrentTime = Time.time;
